@@ -93,6 +93,9 @@ public class ForestTaskScript : MonoBehaviour {
 		Text_Apatosaurus.fontSize = Screen.width/75;
 		Text_Bear.fontSize = Screen.width/75;
 		Text_Cow.fontSize = Screen.width/75;
+
+		// The briefing opens as the level starts.
+		TaskIn ();
 	}
 	
 	// Update is called once per frame

@@ -2588,6 +2588,7 @@ public class MenuScript : MonoBehaviour
 	
 	void ActiveScroll2()
 	{
+		LevelScroll2.myScript.Is_LevelSel2 = true;
 	}
 	
 	void SelectLevelCOut()

@@ -160,9 +160,9 @@ public class PlayArea : MonoBehaviour {
 		Text_Total_Lc.fontSize = Screen.width/35;
 		Text_Time_Lc.fontSize = Screen.width/35;
 		
-		// The level index is read from Current2Level whatever the scene, and LevelCompleteIn uses
-		// it to decide when to call BarsOff.
-		CurrentLevel = PlayerPrefs.GetInt(MyGameprefs.Current2Level);
+		// The level index is read from the scene's own key, Current1Level in Snow_Final and
+		// Current2Level elsewhere, and LevelCompleteIn uses it to decide when to call BarsOff.
+		CurrentLevel = PlayerPrefs.GetInt(Application.loadedLevelName == "Snow_Final" ? MyGameprefs.Current1Level : MyGameprefs.Current2Level);
 		
 		// This mode comes from GameTimerHandler, while the gameMode field below comes from
 		// PlayerPrefs; the two reads are separate and both are used.
