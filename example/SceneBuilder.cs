@@ -51,6 +51,9 @@ namespace Example {
 			{ "Btn_Retry_LF", new[] { typeof(Animator) } }, { "Btn_Home_LF", new[] { typeof(Animator) } }, { "Btn_Mg_LF", new[] { typeof(Animator) } },
 		};
 
+		// References that the scene leaves for the script to find.
+		static readonly HashSet<string> Unset = new HashSet<string> { "SmooothCamera.target", "Text_Up.Clone", "Text_Up.Clone2" };
+
 		static readonly string[] DinoLockTexts = { "Unlock for 5000 coins", "Unlock for 10000 coins", "Unlock for 15000 coins", "Unlock for 20000 coins" };
 
 		public static bool Build(string name) {
@@ -158,6 +161,7 @@ namespace Example {
 		static void Fill(MonoBehaviour m) {
 			foreach (FieldInfo f in m.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance)) {
 				Type t = f.FieldType;
+				if (Unset.Contains(f.DeclaringType.Name + "." + f.Name)) continue;
 				if (t.IsArray) {
 					Type e = t.GetElementType();
 					if (!typeof(UnityEngine.Object).IsAssignableFrom(e)) continue;

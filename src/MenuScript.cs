@@ -893,6 +893,13 @@ public class MenuScript : MonoBehaviour
 			Is_Btn_Store = true;
 		}
 		
+		if(Btn_Gift.GetScreenRect().Contains(Pos))
+		{
+			iTween.PunchScale(Btn_Gift.gameObject,iTween.Hash("x",-0.01,"y",-0.01));
+			Sound_Button.GetComponent<AudioSource>().Play();
+			Is_Btn_Gift = true;
+		}
+		
 		//--- Settings ---
 		
 		if(Btn_Home_Set.GetScreenRect().Contains(Pos))
