@@ -33,6 +33,9 @@ namespace Example {
 			}
 		}
 
+		// Parts that run only with the rest of a play scene.
+		static readonly Type[] PlayParts = { typeof(PlayArea), typeof(ForestTaskScript), typeof(GameTimerHandler) };
+
 		// Array lengths that the scripts index.
 		static readonly Dictionary<string, int> Lengths = new Dictionary<string, int> {
 			{ "VideoBTNs", 6 }, { "Btn_LevelsC", 25 }, { "CityLocks", 25 }, { "UnLockedTexture", 25 },
@@ -61,7 +64,8 @@ namespace Example {
 			if (!Scenes.TryGetValue(name, out scene)) {
 				Type[] types = name.Split(' ').Select(n => typeof(MenuScript).Assembly.GetType(n)).ToArray();
 				if (types.Any(t => t == null || !typeof(MonoBehaviour).IsAssignableFrom(t))) return false;
-				scene = types.Select(t => (t.Name, new[] { t })).ToArray();
+				scene = types.Except(PlayParts).Select(t => (t.Name, new[] { t })).ToArray();
+				if (types.Intersect(PlayParts).Any()) scene = PlayScene.Concat(scene).ToArray();
 			}
 			List<MonoBehaviour> scripts = new List<MonoBehaviour>();
 			foreach ((string objectName, Type[] types) in scene) {
@@ -99,15 +103,14 @@ namespace Example {
 				play.MissionsTask = task.gameObject;
 				play.Panel_Task = task.PanelTask = New("Panel_Task", typeof(GUITexture)) as GUITexture;
 			}
-			if (m is LevelScroll forest) forest.DragableObj = Menu().PathnLevelObj = new GameObject("PathnLevelObj");
-			if (m is LevelScroll2 city) city.DragableObj = Menu().PathnLevelObj2 = new GameObject("PathnLevelObj2");
+			MenuScript menu = UnityEngine.Object.FindObjectsOfType<MenuScript>().FirstOrDefault();
+			if (m is LevelScroll forest && menu) forest.DragableObj = menu.PathnLevelObj = new GameObject("PathnLevelObj");
+			if (m is LevelScroll2 city && menu) city.DragableObj = menu.PathnLevelObj2 = new GameObject("PathnLevelObj2");
 			if (m is Sound_RS sound) {
 				sound.Sound_Btn = sound.GetComponent<GUITexture>();
 				sound.Prefs_String = "Sound";
 			}
 		}
-
-		static MenuScript Menu() { return UnityEngine.Object.FindObjectsOfType<MenuScript>()[0]; }
 
 		// What the scene sets beyond the references: numbers, texts, what starts hidden.
 		static void Arrange(MonoBehaviour m) {

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using Example;
 using UnityEngine;
 using Xunit;
@@ -17,7 +18,13 @@ namespace Game.Tests {
 			Console.SetOut(output);
 			Engine.Reset();
 			Loading_RS.levelName = null;
-			LanguageHandler.currentLanguageIndex = 0;
+		}
+
+		// Saved progress: key, value, key, value...
+		protected static void Prefs(params object[] pairs) {
+			for (int i = 0; i < pairs.Length; i += 2)
+				if (pairs[i + 1] is int n) PlayerPrefs.SetInt((string)pairs[i], n);
+				else PlayerPrefs.SetString((string)pairs[i], (string)pairs[i + 1]);
 		}
 
 		protected void Open(string scene, params string[] commands) {
@@ -30,15 +37,23 @@ namespace Game.Tests {
 			Assert.Empty(Engine.errors);
 		}
 
-		// The output since the last call.
+		// What the game printed since the last call.
 		protected string Said() {
 			string said = output.ToString();
 			output.GetStringBuilder().Clear();
 			return said;
 		}
 
-		protected static T Find<T>(string name) {
-			return GameObject.Find(name).GetComponent<T>();
+		protected static GameObject Obj(string name) {
+			return Engine.objects.First(o => o.name == name);
+		}
+
+		protected static T Get<T>(string name) {
+			return Obj(name).GetComponent<T>();
+		}
+
+		protected static Vector3 Pos(string name) {
+			return Obj(name).transform.position;
 		}
 
 		public void Dispose() {
