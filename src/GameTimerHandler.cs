@@ -22,7 +22,6 @@ public class GameTimerHandler : MonoBehaviour {
 	}
 
 	void Update () {
-		PlayArea.mYScript.Text_Time.text = ((int)mf_LevelCompleteTimer).ToString();
 		if(!PlayArea.mYScript.Is_GameStarted || Is_LevelFail || Is_LevelComplete){
 			return;
 		}
@@ -44,5 +43,9 @@ public class GameTimerHandler : MonoBehaviour {
 				}
 			}
 		}
+	}
+
+	void LateUpdate () {
+		PlayArea.mYScript.Text_Time.text = ((int)mf_LevelCompleteTimer).ToString();
 	}
 }
