@@ -33,7 +33,8 @@ namespace UnityEngine {
 		static string pendingLevel;
 
 		public static void Reset() {
-			objects.Clear(); invokes.Clear(); routines.Clear(); doomed.Clear(); errors.Clear();
+			Clear();
+			errors.Clear();
 			pendingLevel = null; quit = false;
 			Time.timeScale = 1; Time.time = 0;
 			Input.Set(Vector3.zero, false, false, KeyCode.None);
@@ -41,9 +42,13 @@ namespace UnityEngine {
 			PlayerPrefs.DeleteAll();
 		}
 
-		public static void LoadScene(string name) {
+		static void Clear() {
 			foreach (GameObject o in objects.ToArray()) Remove(o);
-			objects.Clear(); invokes.Clear(); routines.Clear(); doomed.Clear();
+			invokes.Clear(); routines.Clear(); doomed.Clear();
+		}
+
+		public static void LoadScene(string name) {
+			Clear();
 			Application.loadedLevelName = name;
 			Debug.Log("[scene] " + name);
 			building = true;
