@@ -77,7 +77,6 @@ namespace UnityEngine {
 		public readonly Dictionary<string, int> integers = new Dictionary<string, int>();
 		public string state = string.Empty;
 		public void SetInteger(string id, int value) { integers[id] = value; }
-		public int GetInteger(string id) { return integers.TryGetValue(id, out int v) ? v : 0; }
 		public void Play(string stateName) { state = stateName; }
 	}
 

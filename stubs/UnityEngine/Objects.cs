@@ -24,7 +24,7 @@ namespace UnityEngine {
 		public override string ToString() { return name; }
 
 		public static Object Instantiate(Object original, Vector3 position, Quaternion rotation) {
-			GameObject source = original as GameObject ?? ((Component)original).gameObject;
+			GameObject source = (GameObject)original;
 			bool building = Engine.building;
 			Engine.building = true;
 			GameObject copy = new GameObject(source.name + "(Clone)");
@@ -43,7 +43,7 @@ namespace UnityEngine {
 					copy.components.Add(clone);
 				}
 			if (copy.active && !Engine.building) Engine.Wake(copy);
-			return original is GameObject ? copy : copy.GetComponent(original.GetType());
+			return copy;
 		}
 
 		public static void Destroy(Object obj, float t = 0) { Engine.Destroy(obj, t); }

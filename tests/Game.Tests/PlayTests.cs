@@ -196,7 +196,7 @@ namespace Game.Tests {
 			Level("Desert_Final", 1, 1, "click PlayArea.GameOn", "wait 61");
 			Assert.Contains("[audio] play Sound_TimeUp", Said());
 			Assert.Equal(0.8f, Pos("Ttl_TimesUp").y, 3);
-			Assert.Equal(1, Get<Animator>("Btn_Home_Lc2").GetInteger("PlayCount"));
+			Assert.Equal(1, Get<Animator>("Btn_Home_Lc2").integers["PlayCount"]);
 			Assert.False(Obj("Savem_panel").activeSelf);
 		}
 
