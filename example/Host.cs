@@ -82,9 +82,11 @@ namespace Example {
 				Console.WriteLine("nothing to click: " + w[1]);
 				return;
 			}
-			object[] args = method.GetParameters().Select((pi, i) => Arg(pi.ParameterType, w[i + 2])).ToArray();
 			try {
-				method.Invoke(script, args);
+				method.Invoke(script, method.GetParameters().Select((pi, i) => Arg(pi.ParameterType, w[i + 2])).ToArray());
+			} catch (ArgumentException e) {
+				Console.WriteLine(e.Message);
+				return;
 			} catch (TargetInvocationException e) {
 				Engine.errors.Add(e.InnerException.ToString());
 				Console.WriteLine(e.InnerException.GetType().Name + " in " + w[1] + ": " + e.InnerException.Message);
@@ -93,8 +95,11 @@ namespace Example {
 		}
 
 		static object Arg(Type t, string word) {
-			if (t == typeof(GameObject)) return Named(word);
-			if (typeof(Component).IsAssignableFrom(t)) return Named(word).GetComponent(t);
+			if (t == typeof(GameObject) || typeof(Component).IsAssignableFrom(t)) {
+				GameObject o = Named(word);
+				if (!o) throw new ArgumentException("no object named " + word);
+				return t == typeof(GameObject) ? o : o.GetComponent(t);
+			}
 			if (t == typeof(Vector3)) {
 				float[] f = word.Split(',').Select(v => float.Parse(v, CultureInfo.InvariantCulture)).ToArray();
 				return new Vector3(f[0], f[1], f[2]);

@@ -102,6 +102,7 @@ namespace Example {
 				ForestTaskScript task = UnityEngine.Object.FindObjectsOfType<ForestTaskScript>()[0];
 				play.MissionsTask = task.gameObject;
 				play.Panel_Task = task.PanelTask = New("Panel_Task", typeof(GUITexture)) as GUITexture;
+				play.Text_Score = UnityEngine.Object.FindObjectsOfType<DinoCollider_F>()[0].Text_ScoreInGame = New("Text_Score", typeof(GUIText)) as GUIText;
 			}
 			MenuScript menu = UnityEngine.Object.FindObjectsOfType<MenuScript>().FirstOrDefault();
 			if (m is LevelScroll forest && menu) forest.DragableObj = menu.PathnLevelObj = new GameObject("PathnLevelObj");

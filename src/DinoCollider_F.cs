@@ -1,11 +1,10 @@
 using System.Collections.Generic;
-using System.Reflection;
 using UnityEngine;
 
 /// <summary>
-/// The dinosaur's collider. An animal it touches counts once, on the counter named after the
-/// animal's tag (Count_Stag for "Stag"), and counts as a target done while that counter is within
-/// the level's need, ForestTaskScript's counter of the same name.
+/// The dinosaur's collider. An animal it touches counts once and earns Points; it counts as a
+/// target done while its counter is within the level's need, ForestTaskScript's counter of the
+/// same name, and then its slot on the target panel shows "done/need".
 /// </summary>
 public class DinoCollider_F : MonoBehaviour {
 
@@ -22,6 +21,9 @@ public class DinoCollider_F : MonoBehaviour {
 	public int Count_Bear;
 	public int Count_Cow;
 
+	public int Points = 100;
+	int Score;
+
 	public GUIText Text_ScoreInGame;
 
 	List<Collider> Hits = new List<Collider>();
@@ -31,15 +33,57 @@ public class DinoCollider_F : MonoBehaviour {
 	}
 
 	void OnTriggerEnter(Collider other){
-		FieldInfo counter = GetType().GetField("Count_" + other.tag);
-		if(counter == null || Hits.Contains(other)){
+		if(Hits.Contains(other)){
 			return;
 		}
-		Hits.Add(other);
-		int count = (int)counter.GetValue(this) + 1;
-		counter.SetValue(this, count);
-		if(count <= (int)typeof(ForestTaskScript).GetField(counter.Name).GetValue(ForestTaskScript.myScript)){
-			ForestTaskScript.myScript.TargetCountDone++;
+		ForestTaskScript task = ForestTaskScript.myScript;
+		TextForTargets targets = TextForTargets.myScript;
+		switch(other.tag){
+			case "Stag":
+				if(Take(other, ++Count_Stag, task.Count_Stag)) targets.LoadText1(Count_Stag + "/" + task.Count_Stag);
+				break;
+			case "Zebra":
+				if(Take(other, ++Count_Zebra, task.Count_Zebra)) targets.LoadText2(Count_Zebra + "/" + task.Count_Zebra);
+				break;
+			case "Tree":
+				if(Take(other, ++Count_Tree, task.Count_Tree)) targets.LoadText3(Count_Tree + "/" + task.Count_Tree);
+				break;
+			case "Sheep":
+				if(Take(other, ++Count_Sheep, task.Count_Sheep)) targets.LoadText4(Count_Sheep + "/" + task.Count_Sheep);
+				break;
+			case "Prasaaurolophs":
+				if(Take(other, ++Count_Prasaaurolophs, task.Count_Prasaaurolophs)) targets.LoadText5(Count_Prasaaurolophs + "/" + task.Count_Prasaaurolophs);
+				break;
+			case "Ankylosaurus":
+				if(Take(other, ++Count_Ankylosaurus, task.Count_Ankylosaurus)) targets.LoadText1(Count_Ankylosaurus + "/" + task.Count_Ankylosaurus);
+				break;
+			case "Stegosaurus":
+				if(Take(other, ++Count_Stegosaurus, task.Count_Stegosaurus)) targets.LoadText2(Count_Stegosaurus + "/" + task.Count_Stegosaurus);
+				break;
+			case "Apatosaurus":
+				if(Take(other, ++Count_Apatosaurus, task.Count_Apatosaurus)) targets.LoadText3(Count_Apatosaurus + "/" + task.Count_Apatosaurus);
+				break;
+			case "Bear":
+				if(Take(other, ++Count_Bear, task.Count_Bear)) targets.LoadText4(Count_Bear + "/" + task.Count_Bear);
+				break;
+			case "Cow":
+				if(Take(other, ++Count_Cow, task.Count_Cow)) targets.LoadText5(Count_Cow + "/" + task.Count_Cow);
+				break;
 		}
+	}
+
+	// Earns the points of a new kill; true when it counts toward the level's targets.
+	bool Take(Collider other, int count, int need){
+		Hits.Add(other);
+		Score += Points;
+		Text_ScoreInGame.text = Score.ToString();
+		PlayerPrefs.SetInt(MyGameprefs.TotalScore, PlayerPrefs.GetInt(MyGameprefs.TotalScore) + Points);
+		Text_Up.myScript.TextUpClone(Text_ScoreInGame, Points, other.transform.position);
+		if(count > need){
+			return false;
+		}
+		ForestTaskScript.myScript.TargetCountDone++;
+		Text_Up.myScript.TextUpClone2(Text_ScoreInGame, 1, other.transform.position);
+		return true;
 	}
 }

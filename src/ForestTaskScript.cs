@@ -239,8 +239,8 @@ public class ForestTaskScript : MonoBehaviour {
 				Text_Stag.text = "杀死 " + Count_Stag + "X 土狼";
 				TargetCount = 1;
 				// Each progress text reads "done/needed", with the done part taken from
-				// DinoCollider_F's counter of the same name, for example "0/1". It is built once
-				// here, so it shows the counter's value at the moment the briefing opens.
+				// DinoCollider_F's counter of the same name, for example "0/1". It is built here
+				// when the briefing opens, and DinoCollider_F writes it again for each kill that counts.
 				TextForTargets.myScript.LoadText1 ("" + DinoCollider_F.myScript.Count_Stag + "/" + Count_Stag);
 				// The Tex_Panels slot, the LoadText number and the Icons index move together: slot
 				// 0 goes with LoadText1, slot 1 with LoadText2, and so on. The icon for a slot

@@ -2799,7 +2799,8 @@ public class MenuScript : MonoBehaviour
 	
 	void DSBtnsAnimIn ()
 	{
-		
+		checkForVideoBTNs(DinoCount);
+		DinoSelection ();
 	}
 	
 	#endregion AnimIn & Out

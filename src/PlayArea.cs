@@ -295,6 +295,7 @@ public class PlayArea : MonoBehaviour {
 		{
 			Debug.LogError("@@@@@@@@@@ 测试测试测试 222222");
 			// Time resumes before PauseOut so the fade-out tweens can play.
+			CancelInvoke("TimeOff");
 			Time.timeScale = 1;
 			PauseOut ();
 		}

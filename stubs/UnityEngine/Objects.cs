@@ -125,6 +125,7 @@ namespace UnityEngine {
 
 	public class MonoBehaviour : Behaviour {
 		public void Invoke(string methodName, float time) { Engine.invokes.Add(new Engine.Timer { target = this, method = methodName, time = time }); }
+		public void CancelInvoke(string methodName) { Engine.invokes.RemoveAll(t => t.target == this && t.method == methodName); }
 		public Coroutine StartCoroutine(IEnumerator routine) {
 			Engine.Step(new Engine.Timer { target = this, routine = routine });
 			return new Coroutine();

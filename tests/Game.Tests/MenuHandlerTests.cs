@@ -41,7 +41,7 @@ namespace Game.Tests {
 			Open("MenuHandler", "wait 3", "tap Store", "wait 3.5");
 			for (int i = 1; i <= 6; i++) {
 				Run("tap Buy" + i);
-				Assert.Contains("Buy" + i, Said());
+				Assert.Matches("(?m)^Buy" + i + "$", Said());
 			}
 			Run("tap HomeStore", "wait 3.5", "tap Play");
 			Assert.Equal("CrocSelection", Application.loadedLevelName);

@@ -91,9 +91,16 @@ namespace Game.Tests {
 			Assert.Equal(0.3f, Pos("Btn_Next").y, 3);
 		}
 
+		// The legacy theme page, as a completed city level's Back reaches it.
+		void ThemePageFromACityLevel() {
+			Prefs("FromGame", "LC", "GameMode", 2, "GameTheme", 1);
+			Open("Menu", "wait 3", "tap SLC_BackBTN", "wait 3");
+		}
+
 		[Fact]
 		public void LegacyThemeAndLevelPagesSwitchTheScrolls() {
-			Open("Menu", "wait 0.1", "click MenuScript.SelectThemeIN", "wait 1.5", "tap Btn_Forest_ST", "wait 1");
+			ThemePageFromACityLevel();
+			Run("tap Btn_Forest_ST", "wait 1");
 			Assert.True(LevelScroll.myScript.Is_LevelSel);
 			Assert.Equal(2, PlayerPrefs.GetInt("GameTheme"));
 			Run("wait 1.5", "tap SL_BackBTN", "wait 0.5");
@@ -123,6 +130,18 @@ namespace Game.Tests {
 			Run("tap Btn_Play2");
 			Assert.Equal(1, PlayerPrefs.GetInt("SelectedDino"));
 			Assert.Contains("[scene] Loading", Said());
+			Assert.Equal("Desert_Final", Application.loadedLevelName);
+		}
+
+		[Fact]
+		public void PickerLeftOnALockedDinosaurReopensOnThePlayableFirst() {
+			Prefs("TotalScore", 6000);
+			Open("Menu", "click MenuScript.Play", "click MenuScript.ForestSel", "click MenuScript.LevelForest2", "wait 1", "tap Btn_Next");
+			Assert.False(Get<GUITexture>("Btn_Play2").enabled);
+			Run("click MenuScript.Back_dino", "click MenuScript.ForestSel", "click MenuScript.LevelForest2", "wait 1");
+			Assert.False(Obj("CoinsToBuy").activeSelf);
+			Run("tap Btn_Play2", "wait 0.5");
+			Assert.Equal(1, PlayerPrefs.GetInt("SelectedDino"));
 			Assert.Equal("Desert_Final", Application.loadedLevelName);
 		}
 
@@ -164,7 +183,8 @@ namespace Game.Tests {
 		// Job 6.
 		[Fact]
 		public void LegacyPagesOpenAndCloseByTaps() {
-			Open("Menu", "click MenuScript.MenuIn", "wait 2.5");
+			ThemePageFromACityLevel();
+			Run("tap Btn_Home_ST", "wait 3");
 			(string open, string shown, float y, string home)[] pages = {
 				("Btn_Set", "Btn_Home_Set", 0.08f, "Btn_Home_Set"), ("Btn_Store", "Panel1_Store", 0.26f, "Btn_Home_Store"),
 				("Btn_Gift", "Gift_BackBTn", 0.87f, "Gift_BackBTn"),

@@ -89,25 +89,37 @@ namespace Game.Tests {
 		// Job 32.
 		[Fact]
 		public void ScoreTextsRiseAndAppearAtAWorldPoint() {
-			Open("Text_Up", "wait 0.1", "click Text_Up.TextUp MainText 5", "wait 1.2");
+			Open("Text_Up", "wait 0.1", "click Text_Up.TextUp Nosuch 5", "click Text_Up.TextUp MainText 5", "wait 1.2");
+			Assert.Contains("no object named Nosuch", Said());
 			GUIText up = Get<GUIText>("Text_Up");
 			Assert.Equal("+5", up.text);
 			Assert.Equal(0, up.color.a);
 			Assert.Equal(0.055f, Pos("Text_Up").y, 3);
-			Run("click Text_Up.TextUpClone MainText 7 0,0,10", "click Text_Up.TextUpClone2 MainText 7 2,0,10");
-			Assert.Equal("+7", Text_Up.myScript.Clone.GetComponent<GUIText>().text);
+			Kill();
+			Assert.Equal("+100", Text_Up.myScript.Clone.GetComponent<GUIText>().text);
 			Assert.Equal("+1", Text_Up.myScript.Clone2.GetComponent<GUIText>().text);
 			Assert.Equal(1280 / 35, Text_Up.myScript.Clone.GetComponent<GUIText>().fontSize);
-			Assert.Equal(0.5f, Text_Up.myScript.Clone.transform.position.x, 3);
-			Assert.True(Text_Up.myScript.Clone2.transform.position.x > 0.5f);
+			Assert.Equal(Camera.main.WorldToViewportPoint(new Vector3(2, 0, 10)), Text_Up.myScript.Clone2.transform.position);
+		}
+
+		// The dinosaur takes down a stag at 2, 0, 10 on the first forest level.
+		void Kill() {
+			Engine.Reset();
+			Prefs("Current2Level", 1, "GameMode", 2);
+			Open("Desert_Final", "tap Panel_Task");
+			GameObject stag = new GameObject("Stag") { tag = "Stag" };
+			stag.transform.position = new Vector3(2, 0, 10);
+			Obj("Dino").SendMessage("OnTriggerEnter", stag.AddComponent<Collider>());
 		}
 
 		// Job 33.
 		[Fact]
 		public void TweenTextsFadeRiseOrFlyThenGo() {
-			Open("Text_Up", "wait 0.1", "click Text_Up.TextUpClone MainText 7 0,0,10", "click Text_Up.TextUpClone2 MainText 7 0,0,10", "wait 2");
+			Kill();
+			float y = Text_Up.myScript.Clone.transform.position.y;
+			Run("wait 2");
 			GameObject rise = Text_Up.myScript.Clone, fly = Text_Up.myScript.Clone2;
-			Assert.Equal(1, rise.transform.position.y, 3);
+			Assert.Equal(y + 0.5f, rise.transform.position.y, 3);
 			Assert.Equal(0.405f, fly.transform.position.x, 3);
 			Assert.Equal(0.925f, fly.transform.position.y, 3);
 			Assert.Equal(0, fly.GetComponent<GUIText>().color.a);

@@ -15,6 +15,7 @@ namespace Game.Tests {
 
 		static string Hud { get { return Get<GUIText>("Text_TargetCount").text; } }
 		static string Clock { get { return Get<GUIText>("Text_Time").text; } }
+		static string Text(string name) { return Get<GUIText>(name).text; }
 
 		int Count(string said, string line) { return Regex.Matches(said, Regex.Escape(line)).Count; }
 
@@ -64,14 +65,19 @@ namespace Game.Tests {
 		// Job 16.
 		[Fact]
 		public void ClockRunsAndTheHudFollowsTheKills() {
+			Prefs("TotalScore", 300);
 			Level("Snow_Final", 2, 2, "wait 1");
 			Assert.Equal("60", Clock);
 			Run("tap Panel_Task", "wait 1");
 			Assert.Equal("58", Clock);
 			Run("hit Dino Stag");
 			Assert.Equal("1 / 2", Hud);
+			Assert.Equal("100", Text("Text_Score"));
+			Assert.Equal(new[] { "1/1", "0/1" }, new[] { Text("Text_Targets0"), Text("Text_Targets1") });
 			Run("hit Dino Zebra", "wait 0.1");
 			Assert.Equal("2 / 2", Hud);
+			Assert.Equal("1/1", Text("Text_Targets1"));
+			Assert.Equal(500, PlayerPrefs.GetInt("TotalScore"));
 			Assert.Contains("[audio] play Sound_LevelComp", Said());
 		}
 
@@ -80,12 +86,15 @@ namespace Game.Tests {
 			Level("Desert_Final", 4, 2, "tap Panel_Task", "hit Dino Stag", "hit Dino Stag", "hit Dino Stag", "hit Dino Kong");
 			Assert.Equal(3, DinoCollider_F.myScript.Count_Stag);
 			Assert.Equal("2 / 6", Hud);
+			Assert.Equal("2/2", Text("Text_Targets0"));
+			Assert.Equal("300", Text("Text_Score"));
 			Collider zebra = new GameObject("Zebra") { tag = "Zebra" }.AddComponent<Collider>();
 			Obj("Dino").SendMessage("OnTriggerEnter", zebra);
 			Obj("Dino").SendMessage("OnTriggerEnter", zebra);
 			Run("wait 0.1");
 			Assert.Equal(1, DinoCollider_F.myScript.Count_Zebra);
 			Assert.Equal("3 / 6", Hud);
+			Assert.Equal("400", Text("Text_Score"));
 		}
 
 		// Job 17.
@@ -107,6 +116,15 @@ namespace Game.Tests {
 			Assert.Equal("false", PlayerPrefs.GetString("FromGame"));
 		}
 
+		[Fact]
+		public void QuickResumeBeforeTimeStopsKeepsTheLevelGoing() {
+			Level("Desert_Final", 1, 2, "tap Panel_Task", "tap Btn_Pause", "wait 0.5", "tap Btn_Resume", "wait 2");
+			string clock = Clock;
+			Run("wait 1");
+			Assert.Equal(1, Time.timeScale);
+			Assert.NotEqual(clock, Clock);
+		}
+
 		// Job 18.
 		[Fact]
 		public void TargetPanelGoesUpAndDown() {
@@ -123,12 +141,15 @@ namespace Game.Tests {
 		// Job 19.
 		[Fact]
 		public void LevelCompleteUnlocksTheNextAndOffersItsButtons() {
-			Level("Desert_Final", 1, 2, "tap Panel_Task", "hit Dino Stag", "wait 5");
-			Assert.Equal(2, PlayerPrefs.GetInt("UnLckLevels2"));
+			Prefs("TotalScore", 300);
+			Level("Desert_Final", 2, 2, "tap Panel_Task", "hit Dino Stag", "hit Dino Stag", "hit Dino Sheep", "hit Dino Ground", "hit Dino Zebra", "wait 5");
+			Assert.Equal(new[] { "400", "700" }, new[] { Text("Text_Score_Lc"), Text("Text_Total_Lc") });
+			Assert.Equal(700, PlayerPrefs.GetInt("TotalScore"));
+			Assert.Equal(3, PlayerPrefs.GetInt("UnLckLevels2"));
 			Assert.Equal(0.5f, Get<GUITexture>("Panel_LC").color.a);
 			Assert.Equal(1.07f, Pos("Btn_Retry_Lc").x, 3);
 			Run("tap Btn_Retry_Lc", "wait 0.1");
-			Assert.Equal(2, PlayerPrefs.GetInt("Current2Level"));
+			Assert.Equal(3, PlayerPrefs.GetInt("Current2Level"));
 			Assert.Equal("LC", PlayerPrefs.GetString("FromGame"));
 			Assert.Equal("Menu", Application.loadedLevelName);
 			Engine.Reset();
@@ -141,6 +162,7 @@ namespace Game.Tests {
 			Level("Snow_Final", 10, 2, "tap Panel_Task");
 			foreach ((string animal, int n) in new[] { ("Ankylosaurus", 5), ("Stegosaurus", 4), ("Apatosaurus", 2), ("Bear", 1), ("Cow", 4) })
 				for (int i = 0; i < n; i++) Run("hit Dino " + animal);
+			Assert.Equal(new[] { "5/5", "4/4", "2/2", "1/1", "4/4" }, Enumerable.Range(0, 5).Select(i => Text("Text_Targets" + i)));
 			Run("wait 5", "tap Btn_Retry_Lc", "wait 0.1");
 			Assert.Equal("Menu", Application.loadedLevelName);
 			Assert.Equal(string.Empty, PlayerPrefs.GetString("FromGame"));
@@ -162,6 +184,7 @@ namespace Game.Tests {
 		public void CityLevelSwitchesTheBarsOffByItsOwnLevel() {
 			Prefs("Current2Level", 1);
 			Level("Snow_Final", 3, 2, "tap Panel_Task", "hit Dino Stag", "hit Dino Zebra", "hit Dino Tree", "wait 0.1");
+			Assert.Equal("1/1", Text("Text_Targets2"));
 			Assert.False(Obj("Kong_bar").activeSelf);
 			Assert.False(Obj("Dino_Bar").activeSelf);
 		}
@@ -193,8 +216,9 @@ namespace Game.Tests {
 		// Job 21.
 		[Fact]
 		public void ArcadeClockRunningOutIsTimesUp() {
-			Level("Desert_Final", 1, 1, "click PlayArea.GameOn", "wait 61");
+			Level("Desert_Final", 1, 1, "click PlayArea.GameOn", "hit Dino Stag", "hit Dino Cow", "wait 61");
 			Assert.Contains("[audio] play Sound_TimeUp", Said());
+			Assert.Equal("200", Text("Text_Score_Lc"));
 			Assert.Equal(0.8f, Pos("Ttl_TimesUp").y, 3);
 			Assert.Equal(1, Get<Animator>("Btn_Home_Lc2").integers["PlayCount"]);
 			Assert.False(Obj("Savem_panel").activeSelf);
@@ -216,13 +240,13 @@ namespace Game.Tests {
 		// Job 23.
 		[Fact]
 		public void VideoDoubleCoinsAndUnlockButtonsReachTheStandIns() {
-			Level("Desert_Final", 1, 2, "tap Btn_Watch_Video", "tap Doublecoins", "tap Unlockeverythi", "click PlayArea.Unlockalllevels");
+			Level("Desert_Final", 1, 2, "tap Panel_Task", "hit Dino Stag", "wait 5", "tap Btn_Watch_Video", "tap Doublecoins", "tap Unlockeverythi", "click PlayArea.Unlockalllevels");
 			string said = Said();
 			Assert.Contains("[ads] rewarded video for Coins: no ad available", said);
 			Assert.Contains("[ads] rewarded video for doublecoins: no ad available", said);
 			Assert.Contains("[billing] buy product 7: not paid", said);
 			Assert.Contains("[billing] buy product 6: not paid", said);
-			Assert.Equal(0, PlayerPrefs.GetInt("TotalScore"));
+			Assert.Equal(100, PlayerPrefs.GetInt("TotalScore"));
 		}
 
 		// Job 24.

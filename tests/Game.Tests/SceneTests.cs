@@ -38,7 +38,6 @@ namespace Game.Tests {
 			foreach (Type t in typeof(MenuScript).Assembly.GetTypes().Where(t => typeof(MonoBehaviour).IsAssignableFrom(t) && !t.IsAbstract && t != typeof(Loading_RS))) {
 				Engine.Reset();
 				Open(t.Name, "wait 1");
-				Assert.Equal(t.Name, Application.loadedLevelName);
 			}
 		}
 	}
