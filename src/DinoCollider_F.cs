@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -40,50 +41,50 @@ public class DinoCollider_F : MonoBehaviour {
 		TextForTargets targets = TextForTargets.myScript;
 		switch(other.tag){
 			case "Stag":
-				if(Take(other, ++Count_Stag, task.Count_Stag)) targets.LoadText1(Count_Stag + "/" + task.Count_Stag);
+				Take(other, ++Count_Stag, task.Count_Stag, targets.LoadText1);
 				break;
 			case "Zebra":
-				if(Take(other, ++Count_Zebra, task.Count_Zebra)) targets.LoadText2(Count_Zebra + "/" + task.Count_Zebra);
+				Take(other, ++Count_Zebra, task.Count_Zebra, targets.LoadText2);
 				break;
 			case "Tree":
-				if(Take(other, ++Count_Tree, task.Count_Tree)) targets.LoadText3(Count_Tree + "/" + task.Count_Tree);
+				Take(other, ++Count_Tree, task.Count_Tree, targets.LoadText3);
 				break;
 			case "Sheep":
-				if(Take(other, ++Count_Sheep, task.Count_Sheep)) targets.LoadText4(Count_Sheep + "/" + task.Count_Sheep);
+				Take(other, ++Count_Sheep, task.Count_Sheep, targets.LoadText4);
 				break;
 			case "Prasaaurolophs":
-				if(Take(other, ++Count_Prasaaurolophs, task.Count_Prasaaurolophs)) targets.LoadText5(Count_Prasaaurolophs + "/" + task.Count_Prasaaurolophs);
+				Take(other, ++Count_Prasaaurolophs, task.Count_Prasaaurolophs, targets.LoadText5);
 				break;
 			case "Ankylosaurus":
-				if(Take(other, ++Count_Ankylosaurus, task.Count_Ankylosaurus)) targets.LoadText1(Count_Ankylosaurus + "/" + task.Count_Ankylosaurus);
+				Take(other, ++Count_Ankylosaurus, task.Count_Ankylosaurus, targets.LoadText1);
 				break;
 			case "Stegosaurus":
-				if(Take(other, ++Count_Stegosaurus, task.Count_Stegosaurus)) targets.LoadText2(Count_Stegosaurus + "/" + task.Count_Stegosaurus);
+				Take(other, ++Count_Stegosaurus, task.Count_Stegosaurus, targets.LoadText2);
 				break;
 			case "Apatosaurus":
-				if(Take(other, ++Count_Apatosaurus, task.Count_Apatosaurus)) targets.LoadText3(Count_Apatosaurus + "/" + task.Count_Apatosaurus);
+				Take(other, ++Count_Apatosaurus, task.Count_Apatosaurus, targets.LoadText3);
 				break;
 			case "Bear":
-				if(Take(other, ++Count_Bear, task.Count_Bear)) targets.LoadText4(Count_Bear + "/" + task.Count_Bear);
+				Take(other, ++Count_Bear, task.Count_Bear, targets.LoadText4);
 				break;
 			case "Cow":
-				if(Take(other, ++Count_Cow, task.Count_Cow)) targets.LoadText5(Count_Cow + "/" + task.Count_Cow);
+				Take(other, ++Count_Cow, task.Count_Cow, targets.LoadText5);
 				break;
 		}
 	}
 
-	// Earns the points of a new kill; true when it counts toward the level's targets.
-	bool Take(Collider other, int count, int need){
+	// Earns the points of a new kill; one that counts toward the level's targets shows on its slot.
+	void Take(Collider other, int count, int need, Action<string> slot){
 		Hits.Add(other);
 		Score += Points;
 		Text_ScoreInGame.text = Score.ToString();
 		PlayerPrefs.SetInt(MyGameprefs.TotalScore, PlayerPrefs.GetInt(MyGameprefs.TotalScore) + Points);
 		Text_Up.myScript.TextUpClone(Text_ScoreInGame, Points, other.transform.position);
 		if(count > need){
-			return false;
+			return;
 		}
 		ForestTaskScript.myScript.TargetCountDone++;
 		Text_Up.myScript.TextUpClone2(Text_ScoreInGame, 1, other.transform.position);
-		return true;
+		slot(count + "/" + need);
 	}
 }
