@@ -294,6 +294,7 @@ public class MenuHandler : MonoBehaviour {
         if(Input.GetKeyDown(KeyCode.Escape)){//---- When "Back btn pressed told to GO back
             if(MenuShowing == "Settings"){//--From SEttings
                 MenuShowing = "Main";
+                CancelInvoke("TweenSettings");
                 DeTweenSettings();
                 Invoke("TweenMainMenu" , 1.0f);
             } else if(MenuShowing == "Store"){//--From Store
@@ -301,6 +302,7 @@ public class MenuHandler : MonoBehaviour {
                 // than to the selection scene.
                 PlayerPrefs.SetString("ComeFrom" , "Menu");
                 MenuShowing = "Main";
+                CancelInvoke("TweenStore");
                 DeTweenStore();
                 Invoke("TweenMainMenu" , 1.0f);
             } else{
@@ -440,6 +442,7 @@ public class MenuHandler : MonoBehaviour {
         iTween.MoveTo(Settings.gameObject, iTween.Hash("x", SettingsPos.x, "y", SettingsPos.y , "time" , 1.9 , "delay", 0.1 ,"easetype" , "spring"));
         iTween.MoveTo(Store.gameObject, iTween.Hash("x", StorePos.x, "y", StorePos.y , "time" , 1.9 , "delay", 0.1 ,"easetype" , "spring"));
         iTween.MoveTo(MGamesMenu.gameObject, iTween.Hash("x", MGamesMenuPos.x, "y", MGamesMenuPos.y , "time" , 1.9 , "delay", 0.1 ,"easetype" , "spring"));
+        iTween.MoveTo(ShareMenu.gameObject, iTween.Hash("x", ShareMenuPos.x, "y", ShareMenuPos.y , "time" , 1.9 , "delay", 0.1 ,"easetype" , "spring"));
         iTween.MoveTo(LBoardMenu.gameObject, iTween.Hash("x", LBoardMenuPos.x, "y", LBoardMenuPos.y , "time" , 1.9 , "delay", 0.1 ,"easetype" , "spring"));
         iTween.MoveTo(AchMenu.gameObject, iTween.Hash("x", AchMenuPos.x, "y", AchMenuPos.y , "time" , 1.9 , "delay", 0.1 ,"easetype" , "spring"));
         iTween.MoveTo(Title.gameObject, iTween.Hash("x", TitleMenuPos.x, "y", TitleMenuPos.y , "time" , 1.9 , "delay", 0.1 ,"easetype" , "spring"));
@@ -457,6 +460,7 @@ public class MenuHandler : MonoBehaviour {
         iTween.MoveTo(Settings.gameObject, iTween.Hash("x" , SettingsPrePos.x, "y" , SettingsPrePos.y, "time" , 1.9 , "delay" , 0.1 , "easetype" , "spring"));
         iTween.MoveTo(Store.gameObject, iTween.Hash("x" , StorePrePos.x, "y" , StorePrePos.y, "time" , 1.9 , "delay" , 0.1 , "easetype" , "spring"));
         iTween.MoveTo(MGamesMenu.gameObject, iTween.Hash("x" , MGamesMenuPrePos.x, "y" , MGamesMenuPrePos.y, "time" , 1.9 , "delay" , 0.1 , "easetype" , "spring"));
+        iTween.MoveTo(ShareMenu.gameObject, iTween.Hash("x" , ShareMenuuPrePos.x, "y" , ShareMenuuPrePos.y, "time" , 1.9 , "delay" , 0.1 , "easetype" , "spring"));
         iTween.MoveTo(LBoardMenu.gameObject, iTween.Hash("x" , LBoardMenuPrePos.x, "y", LBoardMenuPrePos.y , "time" , 1.9 , "delay", 0.1 , "easetype" , "spring"));
         iTween.MoveTo(AchMenu.gameObject, iTween.Hash("x" , AchMenuPrePos.x, "y" , AchMenuPrePos.y, "time" , 1.9 , "delay" , 0.1 , "easetype" , "spring"));
         iTween.MoveTo(Title.gameObject, iTween.Hash("x" , TitleMenuPrePos.x, "y" , TitleMenuPrePos.y, "time" , 1.9 , "delay" , 0.1 , "easetype" , "spring"));

@@ -464,14 +464,6 @@ public class MenuScript : MonoBehaviour
         }
 		
 		UpdateCoins();
-		// Both handlers run on the press frame without the canclick or popup checks, so one tap
-		// acts as a complete click. The gated calls below can then run the down handler a second
-		// time.
-		if(Input.GetMouseButtonDown(0))
-		{
-			ButtonEventDown(Input.mousePosition);
-			ButtonEventUp(Input.mousePosition);
-		}
 	
 		// While the rate popup is open, presses and releases skip the gated handlers. While the
 		// unlock popup is open, only its Yes and No buttons respond.
@@ -2493,9 +2485,9 @@ public class MenuScript : MonoBehaviour
 		
 		iTween.MoveTo(SL_BackBTN.gameObject,iTween.Hash("x",0.03,"y",0.87f,"time",0.35f ,"islocal",true,"delay",delay,"easetype",iTween.EaseType.linear , "onComplete","ClickOn" , "onCompleteTarget" , this.gameObject));
 		
-		// Shows the unlock-all-levels button only while UnLckLevels1 is 10 or less. It pulses in a
+		// Shows the unlock-all-levels button only while UnLckLevels2 is 10 or less. It pulses in a
 		// ping-pong loop until faded out on exit.
-		if(PlayerPrefs.GetInt(MyGameprefs.UnLckLevels1) <= 10)
+		if(PlayerPrefs.GetInt(MyGameprefs.UnLckLevels2) <= 10)
 		{
 		iTween.FadeTo(Btn_UA_Level.gameObject,iTween.Hash("alpha",0.5f,"time",0.5f,"delay",0.7f,"easetype",iTween.EaseType.linear));
 		iTween.PunchScale(Btn_UA_Level.gameObject,iTween.Hash("x",0.1,"y",0.05,"time",0.75f,"delay",1,"onupdate", "myupdatefunction","easetype",iTween.EaseType.linear, "looptype", "pingpong"));
@@ -2759,7 +2751,7 @@ public class MenuScript : MonoBehaviour
 		delay += 0.4f;
 		
 		iTween.MoveTo(Btn_Next.gameObject,iTween.Hash("x",0.88f,"y",0.3f,"time",0.5f ,"islocal",true,"delay",delay,"easetype",iTween.EaseType.linear));
-		iTween.MoveTo(Btn_Back.gameObject,iTween.Hash("x",0.05f,"y",0.3f,"time",0.5f ,"islocal",true,"delay",delay,"easetype",iTween.EaseType.linear));
+		iTween.MoveTo(Btn_Back.gameObject,iTween.Hash("x",0.05f,"y",0.3f,"time",0.5f ,"islocal",true,"delay",delay,"easetype",iTween.EaseType.linear , "onComplete","ClickOn" , "onCompleteTarget" , this.gameObject));
 		
 		iTween.FadeTo(DinoDetails[0].gameObject,iTween.Hash("alpha",1f,"time",0.35f,"delay",delay,"easetype",iTween.EaseType.linear));
 		

@@ -362,9 +362,7 @@ public class PlayArea : MonoBehaviour {
 			Is_Btn_Retry_Lc=true;
 		}
 		
-		// Btn_Home_Lc2 is dereferenced before the null test in the second half, so that test never
-		// guards anything.
-		if(Btn_Home_Lc2.GetScreenRect().Contains(Pos) || Btn_Home_Lc2!=null && Btn_Home_Lc2.GetScreenRect().Contains(Pos))
+		if(Btn_Home_Lc.GetScreenRect().Contains(Pos) || Btn_Home_Lc2!=null && Btn_Home_Lc2.GetScreenRect().Contains(Pos))
 		{
 			Debug.LogError("@@@@@@@@@@ 测试测试测试 999999");
 			print("share");
@@ -838,6 +836,7 @@ public class PlayArea : MonoBehaviour {
 		
 		iTween.MoveTo(Btn_Home_Lc.gameObject,iTween.Hash( "x", 0.44,"y",-0.01, "time",0.2f, "islocal", true,"delay",delay, "easetype", iTween.EaseType.easeInOutExpo ));
 		
+		if(Btn_Home_Lc2!=null)
 		iTween.MoveTo(Btn_Home_Lc2.gameObject,iTween.Hash( "x", 0.65,"y",-0.01, "time",0.2f, "islocal", true,"delay",delay, "easetype", iTween.EaseType.easeInOutExpo ));
 
 	
@@ -972,8 +971,7 @@ public class PlayArea : MonoBehaviour {
 		
 		TimePanel.enabled=true;
 		ScorePanel.enabled=true;
-		// This re-enables the target panel even in game mode 1, where Start hid it.
-		TargetPanel.enabled=true;
+		TargetPanel.enabled=gameMode!=1;
 		
 		Text_Time.enabled=true;
 		Text_Score.enabled=true;

@@ -27,7 +27,8 @@ public GUITexture Sound_Btn;
 		SoundS = PlayerPrefs.GetString(Prefs_String);
 		// Any stored value other than "false" leaves sound on.
 		if(SoundS == "false"){
-			AudioListener.volume = 0f;		
+			GetComponent<GUITexture>().texture = Sound_Off_Texture;
+			VolumeOff();
 		}else{
 			AudioListener.volume = 1f;
 		}

@@ -38,7 +38,7 @@ public bool Is_Pos2;
 		                                      "delay", 0.5f,
 		                                      "easetype",iTween.EaseType.linear ));
 		// Rises 0.5 over 1.5 s, so it keeps moving after it is fully faded.
-		iTween.MoveTo(gameObject, iTween.Hash("y",  gameObject.transform.position.y + 0.5f,
+		iTween.MoveTo(gameObject, iTween.Hash("y",  gameObject.transform.localPosition.y + 0.5f,
 		                                      "time",1.5f,
 		                                      "islocal", true,
 		                                      

@@ -93,9 +93,9 @@ void Update () {
 		
 		// The scroller moves against the list, a quarter as much, only between about 0.12 and
 		// 0.50.
-		if(ScrollerObj.transform.localPosition.y >= 0.12f && ScrollerObj.transform.position.y <= 0.50f){
+		if(ScrollerObj.transform.position.y >= 0.12f && ScrollerObj.transform.position.y <= 0.50f){
 			
-		ScrollerObj.transform.localPosition 	= new Vector3(ScrollerObj.transform.position.x, (Offset*-0.25f) + ScrollerObj.transform.position.y, ScrollerObj.transform.position.z);
+		ScrollerObj.transform.position 	= new Vector3(ScrollerObj.transform.position.x, (Offset*-0.25f) + ScrollerObj.transform.position.y, ScrollerObj.transform.position.z);
 			
 			
 			}

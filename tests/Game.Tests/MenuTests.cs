@@ -1,3 +1,4 @@
+using System.Text.RegularExpressions;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
@@ -83,12 +84,18 @@ namespace Game.Tests {
 		[Fact]
 		public void LevelButtonsPlayOnlyUnlockedLevels() {
 			Prefs("UnLckLevels1", 2, "UnLckLevels2", 2);
-			Open("Menu", "wait 0.1", "tap Btn_Levels2", "tap Btn_LevelsC2");
-			Assert.False(PlayerPrefs.HasKey("Current2Level") || PlayerPrefs.HasKey("Current1Level"));
-			Run("tap Btn_Levels1", "tap Btn_LevelsC1", "wait 3");
+			ThemePageFromACityLevel();
+			Run("tap Btn_Forest_ST", "wait 3", "tap Btn_Levels2");
+			Assert.False(PlayerPrefs.HasKey("Current2Level"));
+			Run("tap Btn_Levels1", "wait 3");
 			Assert.Equal(2, PlayerPrefs.GetInt("Current2Level"));
-			Assert.Equal(2, PlayerPrefs.GetInt("Current1Level"));
 			Assert.Equal(0.3f, Pos("Btn_Next").y, 3);
+			Engine.Reset();
+			Prefs("UnLckLevels1", 2, "FromGame", "LC", "GameMode", 2, "GameTheme", 1);
+			Open("Menu", "wait 3", "tap Btn_LevelsC2");
+			Assert.False(PlayerPrefs.HasKey("Current1Level"));
+			Run("tap Btn_LevelsC1");
+			Assert.Equal(2, PlayerPrefs.GetInt("Current1Level"));
 		}
 
 		// The legacy theme page, as a completed city level's Back reaches it.
@@ -113,7 +120,7 @@ namespace Game.Tests {
 		// Job 4.
 		[Fact]
 		public void PickerStepsOverFiveDinosaursAndPlaysAnUnlockedOne() {
-			Open("Menu", "click MenuScript.LevelForest1", "wait 0.5", "tap Btn_Back");
+			Open("Menu", "click MenuScript.LevelForest1", "wait 1.5", "tap Btn_Back");
 			Assert.True(Obj("Dinosaurs0").activeSelf);
 			for (int i = 1; i < 5; i++) {
 				Run("tap Btn_Next");
@@ -136,9 +143,9 @@ namespace Game.Tests {
 		[Fact]
 		public void PickerLeftOnALockedDinosaurReopensOnThePlayableFirst() {
 			Prefs("TotalScore", 6000);
-			Open("Menu", "click MenuScript.Play", "click MenuScript.ForestSel", "click MenuScript.LevelForest2", "wait 1", "tap Btn_Next");
+			Open("Menu", "click MenuScript.Play", "click MenuScript.ForestSel", "click MenuScript.LevelForest2", "wait 1.5", "tap Btn_Next");
 			Assert.False(Get<GUITexture>("Btn_Play2").enabled);
-			Run("click MenuScript.Back_dino", "click MenuScript.ForestSel", "click MenuScript.LevelForest2", "wait 1");
+			Run("click MenuScript.Back_dino", "click MenuScript.ForestSel", "click MenuScript.LevelForest2", "wait 1.5");
 			Assert.False(Obj("CoinsToBuy").activeSelf);
 			Run("tap Btn_Play2", "wait 0.5");
 			Assert.Equal(1, PlayerPrefs.GetInt("SelectedDino"));
@@ -149,8 +156,9 @@ namespace Game.Tests {
 		public void UnlockPopupShowsOnEveryThirdVisit() {
 			Open("Menu");
 			for (int visit = 1; visit <= 6; visit++) {
-				Run("click MenuScript.LevelForest1");
+				Run("click MenuScript.LevelForest1", "wait 1.5", "tap Btn_Next");
 				Assert.Equal(visit % 3 == 0, Obj("Page_DinoPopUp").activeSelf);
+				Assert.Equal(visit % 3 == 0, Obj("Dinosaurs0").activeSelf);
 				Run(visit == 3 ? "tap Btn_Yes" : "tap Btn_No", "click MenuScript.Back_dino");
 				Assert.False(Obj("Page_DinoPopUp").activeSelf);
 			}
@@ -164,12 +172,12 @@ namespace Game.Tests {
 		[InlineData(4, 20000, "UnLckDino5")]
 		public void CoinsBuyADinosaurAtItsPrice(int index, int price, string key) {
 			Prefs("TotalScore", price - 1);
-			Open("Menu", "click MenuScript.LevelForest1");
+			Open("Menu", "click MenuScript.LevelForest1", "wait 1.5");
 			for (int i = 0; i < index; i++) Run("tap Btn_Next");
 			Assert.False(Obj("VideoBTNs1").activeSelf);
 			Engine.Reset();
 			Prefs("TotalScore", price + 7);
-			Open("Menu", "click MenuScript.LevelForest1");
+			Open("Menu", "click MenuScript.LevelForest1", "wait 1.5");
 			for (int i = 0; i < index; i++) Run("tap Btn_Next");
 			Assert.Equal(price.ToString(), Get<GUIText>("Coinstobuy_text").text);
 			Run("tap VideoBTNs1");
@@ -201,7 +209,7 @@ namespace Game.Tests {
 		// Job 7.
 		[Fact]
 		public void PurchasesReachTheBillingStandInUnpaid() {
-			Open("Menu", "click MenuScript.LevelForest1");
+			Open("Menu", "click MenuScript.LevelForest1", "wait 1.5");
 			string[] buttons = { "Noads", "Btn1", "Btn2", "Btn3", "Btn4", "Btn5", "Btn6", "Btn7", "UnlockAllLevels", "Unlockeverything" };
 			int[] products = { 0, 1, 2, 3, 4, 5, 6, 7, 6, 7 };
 			for (int i = 0; i < buttons.Length; i++) {
@@ -222,8 +230,8 @@ namespace Game.Tests {
 			Assert.Contains("[application] open https://", Said());
 			Run("click MenuScript.MG3");
 			Assert.Contains("[ads] more games", Said());
-			Run("tap VideoBTNs0");
-			Assert.Contains("[ads] rewarded video for Coins: no ad available", Said());
+			Run("click MenuScript.LevelForest1", "wait 1.5", "tap VideoBTNs0");
+			Assert.Single(Regex.Matches(Said(), "rewarded video for Coins: no ad available"));
 			Assert.Equal(0, PlayerPrefs.GetInt("TotalScore"));
 		}
 

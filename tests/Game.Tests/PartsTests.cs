@@ -19,6 +19,8 @@ namespace Game.Tests {
 			Assert.Equal("Sound_Off_Texture", Get<GUITexture>("Sound_RS").texture.name);
 			Open("Sound_RS", "wait 0.1");
 			Assert.Equal(0, AudioListener.volume);
+			Assert.Equal("Sound_Off_Texture", Get<GUITexture>("Sound_RS").texture.name);
+			Assert.True(Obj("VolOff").activeSelf);
 			Run("tap Sound_RS");
 			Assert.Equal("true", PlayerPrefs.GetString("Sound"));
 			Assert.Equal("Sound_On_Texture", Get<GUITexture>("Sound_RS").texture.name);

@@ -153,7 +153,9 @@ namespace Game.Tests {
 			Assert.Equal("LC", PlayerPrefs.GetString("FromGame"));
 			Assert.Equal("Menu", Application.loadedLevelName);
 			Engine.Reset();
-			Level("Desert_Final", 1, 2, "tap Panel_Task", "hit Dino Stag", "wait 5", "tap Btn_Home_Lc", "wait 0.1");
+			Level("Desert_Final", 1);
+			PlayArea.mYScript.Btn_Home_Lc2 = null;
+			Run("tap Panel_Task", "hit Dino Stag", "wait 5", "tap Btn_Home_Lc", "wait 0.1");
 			Assert.Equal("Menu", Application.loadedLevelName);
 		}
 
