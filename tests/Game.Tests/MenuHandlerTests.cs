@@ -5,7 +5,6 @@ namespace Game.Tests {
 
 	public class MenuHandlerTests : HostTest {
 
-		// Job 10.
 		[Fact]
 		public void PanelsSlideInAndOutWithTheCamera() {
 			Open("MenuHandler", "wait 3");
@@ -35,7 +34,6 @@ namespace Game.Tests {
 			Assert.Contains("there is no scene CrocSelection", Said());
 		}
 
-		// Job 11.
 		[Fact]
 		public void TapsOnPlayAndBuyButtons() {
 			Open("MenuHandler", "wait 3", "tap Store", "wait 3.5");
@@ -47,7 +45,6 @@ namespace Game.Tests {
 			Assert.Equal("CrocSelection", Application.loadedLevelName);
 		}
 
-		// Job 12.
 		[Fact]
 		public void BackKeyStepsBackThenAsksToQuit() {
 			Open("MenuHandler", "wait 3", "tap Settings", "wait 3.5", "key Escape", "wait 3.5");
@@ -61,7 +58,6 @@ namespace Game.Tests {
 			Assert.Contains("[android] currentActivity.onQuit(0)", Said());
 		}
 
-		// Job 13.
 		[Fact]
 		public void QuitButtons() {
 			Open("MenuHandler", "wait 0.1");

@@ -7,7 +7,6 @@ namespace Game.Tests {
 
 	public class MenuTests : HostTest {
 
-		// Job 1.
 		[Fact]
 		public void FirstRunSeedsDefaultsAndShowsProgress() {
 			Prefs("TotalScore", 250, "UnLckLevels2", 3);
@@ -48,7 +47,6 @@ namespace Game.Tests {
 			Assert.False(LevelScroll2.myScript.Is_LevelSel2);
 		}
 
-		// Job 2.
 		[Fact]
 		public void UguiButtonsSwitchPages() {
 			Open("Menu", "wait 0.1");
@@ -69,7 +67,6 @@ namespace Game.Tests {
 			}
 		}
 
-		// Job 3.
 		[Fact]
 		public void ThemeAndLevelChoiceIsStored() {
 			Open("Menu", "click MenuScript.CitySel", "click MenuScript.Levelcity4");
@@ -117,7 +114,6 @@ namespace Game.Tests {
 			Assert.Equal(1, PlayerPrefs.GetInt("GameTheme"));
 		}
 
-		// Job 4.
 		[Fact]
 		public void PickerStepsOverFiveDinosaursAndPlaysAnUnlockedOne() {
 			Open("Menu", "click MenuScript.LevelForest1", "wait 1.5", "tap Btn_Back");
@@ -164,7 +160,6 @@ namespace Game.Tests {
 			}
 		}
 
-		// Job 5.
 		[Theory]
 		[InlineData(1, 5000, "UnLckDino2")]
 		[InlineData(2, 10000, "UnLckDino3")]
@@ -188,7 +183,6 @@ namespace Game.Tests {
 			Assert.Equal(index + 1, PlayerPrefs.GetInt("SelectedDino"));
 		}
 
-		// Job 6.
 		[Fact]
 		public void LegacyPagesOpenAndCloseByTaps() {
 			ThemePageFromACityLevel();
@@ -206,7 +200,6 @@ namespace Game.Tests {
 			}
 		}
 
-		// Job 7.
 		[Fact]
 		public void PurchasesReachTheBillingStandInUnpaid() {
 			Open("Menu", "click MenuScript.LevelForest1", "wait 1.5");
@@ -223,7 +216,6 @@ namespace Game.Tests {
 			Assert.Equal(1, PlayerPrefs.GetInt("UnLckLevels1"));
 		}
 
-		// Job 8.
 		[Fact]
 		public void RateMoreGamesAndVideoGoOut() {
 			Open("Menu", "click MenuScript.Rate");
@@ -235,7 +227,6 @@ namespace Game.Tests {
 			Assert.Equal(0, PlayerPrefs.GetInt("TotalScore"));
 		}
 
-		// Job 9.
 		[Fact]
 		public void BackKeyAsksTheActivityToQuit() {
 			Open("Menu", "key Escape");

@@ -6,7 +6,6 @@ namespace Game.Tests {
 
 	public class PartsTests : HostTest {
 
-		// Job 26.
 		[Fact]
 		public void SoundButtonTogglesAndIsKept() {
 			Open("Sound_RS", "wait 0.1");
@@ -33,7 +32,6 @@ namespace Game.Tests {
 			Assert.True(Obj("VolOn").activeSelf);
 		}
 
-		// Job 27.
 		[Fact]
 		public void CameraFollowsCamLookAt() {
 			Open("SmooothCamera", "wait 0.1");
@@ -46,14 +44,12 @@ namespace Game.Tests {
 			Assert.Equal(7, camera.y, 2);
 		}
 
-		// Job 28.
 		[Fact]
 		public void TextSizerSizesByScreenWidth() {
 			Open("TextSizer", "wait 0.1");
 			Assert.Equal(1280 / 40, Get<GUIText>("Texts2").fontSize);
 		}
 
-		// Job 29.
 		[Fact]
 		public void ScrollDragsCoastsAndSpringsBack() {
 			Open("Upgrade_Scroll", "wait 0.1", "down 5 740", "move 5 760", "move 5 780");
@@ -72,14 +68,12 @@ namespace Game.Tests {
 			Assert.Equal(-1, Pos("DragableObj").y, 3);
 		}
 
-		// Job 30.
 		[Fact]
 		public void ShareButtonsReportTheTap() {
 			Open("ShareButtons", "tap Btn_Wats", "tap Btn_Fbm");
 			Assert.EndsWith("\nThis is Btn_Wats\nThis is Btn_Fbm\n", Said());
 		}
 
-		// Job 31.
 		[Fact]
 		public void ImageShowsTheSpriteOfTheLanguage() {
 			LanguageHandler.currentLanguageIndex = 1;
@@ -88,7 +82,6 @@ namespace Game.Tests {
 			Assert.Equal("sourceSprites1", Get<Image>("targetImg").sprite.name);
 		}
 
-		// Job 32.
 		[Fact]
 		public void ScoreTextsRiseAndAppearAtAWorldPoint() {
 			Open("Text_Up", "wait 0.1", "click Text_Up.TextUp Nosuch 5", "click Text_Up.TextUp MainText 5", "wait 1.2");
@@ -114,7 +107,6 @@ namespace Game.Tests {
 			Obj("Dino").SendMessage("OnTriggerEnter", stag.AddComponent<Collider>());
 		}
 
-		// Job 33.
 		[Fact]
 		public void TweenTextsFadeRiseOrFlyThenGo() {
 			Kill();

@@ -19,7 +19,6 @@ namespace Game.Tests {
 
 		int Count(string said, string line) { return Regex.Matches(said, Regex.Escape(line)).Count; }
 
-		// Job 14.
 		[Fact]
 		public void StartSizesTheHudAndFillsTheHelpTexts() {
 			Level("Desert_Final", 1);
@@ -36,7 +35,6 @@ namespace Game.Tests {
 			Assert.Equal(string.Empty, Hud);
 		}
 
-		// Job 15.
 		[Fact]
 		public void BriefingOfEachLevel() {
 			int[] times = { 60, 60, 65, 70, 60, 240, 240, 240, 300, 330 };
@@ -62,7 +60,6 @@ namespace Game.Tests {
 			Assert.Equal(0, Get<GUITexture>("Tex_Stag").color.a);
 		}
 
-		// Job 16.
 		[Fact]
 		public void ClockRunsAndTheHudFollowsTheKills() {
 			Prefs("TotalScore", 300);
@@ -97,7 +94,6 @@ namespace Game.Tests {
 			Assert.Equal("400", Text("Text_Score"));
 		}
 
-		// Job 17.
 		[Fact]
 		public void PauseResumeRetryAndHome() {
 			Level("Desert_Final", 1, 2, "tap Panel_Task", "tap Btn_Pause", "wait 1.5");
@@ -125,7 +121,6 @@ namespace Game.Tests {
 			Assert.NotEqual(clock, Clock);
 		}
 
-		// Job 18.
 		[Fact]
 		public void TargetPanelGoesUpAndDown() {
 			Level("Desert_Final", 1, 2, "tap Panel_Task", "tap Btn_Target", "wait 1");
@@ -138,7 +133,6 @@ namespace Game.Tests {
 			Assert.Equal("Btn_Target1", Get<GUITexture>("Btn_Target").texture.name);
 		}
 
-		// Job 19.
 		[Fact]
 		public void LevelCompleteUnlocksTheNextAndOffersItsButtons() {
 			Prefs("TotalScore", 300);
@@ -191,7 +185,6 @@ namespace Game.Tests {
 			Assert.False(Obj("Dino_Bar").activeSelf);
 		}
 
-		// Job 20.
 		[Fact]
 		public void LevelFailOffersSaveMeThenTheFailPopup() {
 			Level("Desert_Final", 1, 2, "tap Panel_Task", "wait 61");
@@ -215,7 +208,6 @@ namespace Game.Tests {
 			Assert.NotEqual("LF", PlayerPrefs.GetString("FromGame"));
 		}
 
-		// Job 21.
 		[Fact]
 		public void ArcadeClockRunningOutIsTimesUp() {
 			Level("Desert_Final", 1, 1, "click PlayArea.GameOn", "hit Dino Stag", "hit Dino Cow", "wait 61");
@@ -226,7 +218,6 @@ namespace Game.Tests {
 			Assert.False(Obj("Savem_panel").activeSelf);
 		}
 
-		// Job 22.
 		[Fact]
 		public void ExitPopupNoGoesOnYesEndsTheLevel() {
 			Level("Desert_Final", 1, 2, "tap Panel_Task", "click PlayArea.ExitPopUp_In");
@@ -239,7 +230,6 @@ namespace Game.Tests {
 			Assert.True(Obj("Savem_panel").activeSelf);
 		}
 
-		// Job 23.
 		[Fact]
 		public void VideoDoubleCoinsAndUnlockButtonsReachTheStandIns() {
 			Level("Desert_Final", 1, 2, "tap Panel_Task", "hit Dino Stag", "wait 5", "tap Btn_Watch_Video", "tap Doublecoins", "tap Unlockeverythi", "click PlayArea.Unlockalllevels");
@@ -251,7 +241,6 @@ namespace Game.Tests {
 			Assert.Equal(100, PlayerPrefs.GetInt("TotalScore"));
 		}
 
-		// Job 24.
 		[Fact]
 		public void PauseAsksTheActivityForAnAd() {
 			Level("Desert_Final", 1, 2, "tap Btn_Pause");

@@ -15,7 +15,6 @@ namespace Game.Tests {
 			Assert.True(new Rect(0, 0, 1280, 800).Contains(Get<GUITexture>("Btn_Play").GetScreenRect().center));
 		}
 
-		// Job 25.
 		[Fact]
 		public void LoadingOpensTheSceneItIsGiven() {
 			Loading_RS.levelName = "Snow_Final";
