@@ -36,7 +36,7 @@ public class MenuHandler : MonoBehaviour {
     private Vector2 SettingsPrePos;
     private Vector2 StorePrePos;
     private Vector2 MGamesMenuPrePos;
-    private Vector2 ShareMenuuPrePos;
+    private Vector2 ShareMenuPrePos;
     private Vector2 LBoardMenuPrePos;
     private Vector2 AchMenuPrePos;
     private Vector2 TitleMenuPrePos;
@@ -143,7 +143,7 @@ public class MenuHandler : MonoBehaviour {
         SettingsPrePos = Settings.transform.position;
         StorePrePos = Store.transform.position;
         MGamesMenuPrePos = MGamesMenu.transform.position;
-        ShareMenuuPrePos = ShareMenu.transform.position;
+        ShareMenuPrePos = ShareMenu.transform.position;
         LBoardMenuPrePos = LBoardMenu.transform.position;
         AchMenuPrePos = AchMenu.transform.position;
         TitleMenuPrePos = Title.transform.position;
@@ -460,7 +460,7 @@ public class MenuHandler : MonoBehaviour {
         iTween.MoveTo(Settings.gameObject, iTween.Hash("x" , SettingsPrePos.x, "y" , SettingsPrePos.y, "time" , 1.9 , "delay" , 0.1 , "easetype" , "spring"));
         iTween.MoveTo(Store.gameObject, iTween.Hash("x" , StorePrePos.x, "y" , StorePrePos.y, "time" , 1.9 , "delay" , 0.1 , "easetype" , "spring"));
         iTween.MoveTo(MGamesMenu.gameObject, iTween.Hash("x" , MGamesMenuPrePos.x, "y" , MGamesMenuPrePos.y, "time" , 1.9 , "delay" , 0.1 , "easetype" , "spring"));
-        iTween.MoveTo(ShareMenu.gameObject, iTween.Hash("x" , ShareMenuuPrePos.x, "y" , ShareMenuuPrePos.y, "time" , 1.9 , "delay" , 0.1 , "easetype" , "spring"));
+        iTween.MoveTo(ShareMenu.gameObject, iTween.Hash("x" , ShareMenuPrePos.x, "y" , ShareMenuPrePos.y, "time" , 1.9 , "delay" , 0.1 , "easetype" , "spring"));
         iTween.MoveTo(LBoardMenu.gameObject, iTween.Hash("x" , LBoardMenuPrePos.x, "y", LBoardMenuPrePos.y , "time" , 1.9 , "delay", 0.1 , "easetype" , "spring"));
         iTween.MoveTo(AchMenu.gameObject, iTween.Hash("x" , AchMenuPrePos.x, "y" , AchMenuPrePos.y, "time" , 1.9 , "delay" , 0.1 , "easetype" , "spring"));
         iTween.MoveTo(Title.gameObject, iTween.Hash("x" , TitleMenuPrePos.x, "y" , TitleMenuPrePos.y, "time" , 1.9 , "delay" , 0.1 , "easetype" , "spring"));

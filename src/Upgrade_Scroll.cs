@@ -27,7 +27,7 @@ public Camera Camera_DR;
 public Camera Camera_Popup;
 
 private float Diff_Y;
-private float Init_X;
+private float Init_Y;
 private float Offset;
 
 private bool MouseClickDown;
@@ -52,7 +52,7 @@ void Update () {
 			   !Camera_Popup.gameObject.activeInHierarchy){
 				Is_OnTexture = true;
 			}
-			Init_X = Input.mousePosition.y;
+			Init_Y = Input.mousePosition.y;
 			MouseClickDown = true;
 			
 			
@@ -65,8 +65,8 @@ void Update () {
 		}
 		
 		if(MouseClickDown && Is_OnTexture){
-			Diff_Y = Input.mousePosition.y - Init_X;
-			Init_X = Input.mousePosition.y;
+			Diff_Y = Input.mousePosition.y - Init_Y;
+			Init_Y = Input.mousePosition.y;
 			// The drag distance since the last frame is scaled down; a move of 100 px gives an
 			// offset of 0.1 before SpeedScroll.
 			Offset = Diff_Y*0.001f;
