@@ -308,7 +308,7 @@ public class PlayArea : MonoBehaviour {
 			// Every scene change goes through the Loading scene, which reads Loading_RS.levelName
 			// to choose what to load next; the name must be set before LoadLevel.
 			Loading_RS.levelName = Application.loadedLevelName;
-			Application.LoadLevel("Loading");;
+			Application.LoadLevel("Loading");
 		}
 		
 		//Btn_Home
@@ -501,10 +501,9 @@ public class PlayArea : MonoBehaviour {
 
 		
 		//Panel_Task
-		Rect r = Panel_Task.GetScreenRect();
 		// Tap-to-close requires a press that began inside the panel and a release inside it, so a
 		// swipe across it is ignored; in game mode 1 it never closes this way.
-		if(r.Contains(Pos) && Is_Panel_Task && Panel_Task.gameObject.activeInHierarchy==true && PlayerPrefs.GetInt(MyGameprefs.GameMode)!=1)
+		if(Panel_Task.GetScreenRect().Contains(Pos) && Is_Panel_Task && Panel_Task.gameObject.activeInHierarchy==true && PlayerPrefs.GetInt(MyGameprefs.GameMode)!=1)
 		{
 			// "false" means the target hint has not been shown yet; it is shown once, and the
 			// value is set to "true" so it is not shown again.
@@ -560,8 +559,7 @@ public class PlayArea : MonoBehaviour {
 		Is_Panel_Task=false;
 		
 		//Btn_Retry_LF
-		Rect r1 = Btn_Retry_LF.GetScreenRect();
-		if(r1.Contains(Pos) && Is_Btn_Retry_LF)
+		if(Btn_Retry_LF.GetScreenRect().Contains(Pos) && Is_Btn_Retry_LF)
 		{
 			// Retry after a fail goes to the menu marked "LF"; the menu reads that mark and
 			// decides what to open.
@@ -571,8 +569,7 @@ public class PlayArea : MonoBehaviour {
 		}
 		
 		//Btn_Home_LF
-		Rect r2 = Btn_Home_LF.GetScreenRect();
-		if(r2.Contains(Pos) && Is_Btn_Home_LF)
+		if(Btn_Home_LF.GetScreenRect().Contains(Pos) && Is_Btn_Home_LF)
 		{
 			Loading_RS.levelName = "Menu";
 			Application.LoadLevel("Loading");
@@ -588,8 +585,7 @@ public class PlayArea : MonoBehaviour {
 		
 
 		//Is_Btn_Retry_Lc
-		Rect r3 = Btn_Retry_Lc.GetScreenRect();
-		if(r3.Contains(Pos) && Is_Btn_Retry_Lc)
+		if(Btn_Retry_Lc.GetScreenRect().Contains(Pos) && Is_Btn_Retry_Lc)
 		{
 			NextLevel = true;
 			if(Application.loadedLevelName=="Snow_Final")
@@ -633,10 +629,9 @@ public class PlayArea : MonoBehaviour {
 		
 	
 		//Btn_Home_Lc
-		Rect r6 = Btn_Home_Lc.GetScreenRect();
 		// Unlike the other result buttons, this one needs no matching press flag, so any release
 		// over it leaves the scene.
-		if(r6.Contains(Pos))
+		if(Btn_Home_Lc.GetScreenRect().Contains(Pos))
 		{
 			print("Comp");
 			Loading_RS.levelName = "Menu";
