@@ -31,7 +31,7 @@ public class Text_Up : MonoBehaviour {
 		}
 		
 	
-	public void TextUp(GUIText Text_Source, int String_ToShow){
+	public void TextUp(GUIText Text_Source, int Number_ToShow){
 		if(Text_Source != null ){
 			// The source's local x and y are used as this object's world position, with z of 50.
 			transform.position = new Vector3(Text_Source.transform.localPosition.x, Text_Source.transform.localPosition.y, 50);
@@ -41,7 +41,7 @@ public class Text_Up : MonoBehaviour {
 		                                      "easetype",iTween.EaseType.linear ));
 		
 		// Set after the alpha snap, so the new number appears at full opacity.
-		GetComponent<GUIText>().text = "+"+ String_ToShow.ToString();
+		GetComponent<GUIText>().text = "+"+ Number_ToShow.ToString();
 		
 		
 		iTween.FadeTo(gameObject, iTween.Hash("alpha", 0,
@@ -64,13 +64,13 @@ public class Text_Up : MonoBehaviour {
 		
 	}
 	
-	public void TextUpClone(GUIText Text_Source, int String_ToShow, Vector3 Pos){
+	public void TextUpClone(GUIText Text_Source, int Number_ToShow, Vector3 Pos){
 		
 		if(Text_Source != null ){
 			// The world point is turned into viewport coordinates, which GUIText places on screen.
 			Clone = (GameObject) Instantiate(MainText,Camera.main.WorldToViewportPoint(Pos),Quaternion.identity);
 			Clone.gameObject.SetActive(true);
-			Clone.GetComponent<GUIText>().text = "+"+String_ToShow;
+			Clone.GetComponent<GUIText>().text = "+"+Number_ToShow;
 			// Scales with the screen, so a width of 1050 gives size 30.
 			Clone.GetComponent<GUIText>().fontSize = Screen.width/35;
 		
@@ -82,12 +82,12 @@ public class Text_Up : MonoBehaviour {
 		}
 		
 		
-	public void TextUpClone2(GUIText Text_Source, int String_ToShow, Vector3 Pos){
+	public void TextUpClone2(GUIText Text_Source, int Number_ToShow, Vector3 Pos){
 		
 		if(Text_Source != null ){
 			Clone2 = (GameObject) Instantiate(MainText2,Camera.main.WorldToViewportPoint(Pos),Quaternion.identity);
 			Clone2.gameObject.SetActive(true);
-			// Always shows "+1"; String_ToShow is not used.
+			// Always shows "+1"; Number_ToShow is not used.
 			Clone2.GetComponent<GUIText>().text = "+1";
 			Clone2.GetComponent<GUIText>().fontSize = Screen.width/35;
 		
