@@ -2805,8 +2805,8 @@ public class MenuScript : MonoBehaviour
 		{
 			_lockSymbol.GetComponent<GUITexture>().enabled = false;
 			StartCoroutine(animfornextandback());
-			isOneTime = true
-;		}
+			isOneTime = true;
+		}
 	}
 	
 	
