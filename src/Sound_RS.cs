@@ -41,12 +41,12 @@ public GUITexture Sound_Btn;
 		
 		if(Input.GetMouseButtonDown(0)){
 			
-			MovementControl(Input.mousePosition);
+			ButtonEventDown(Input.mousePosition);
 		
 		}
 		//OnMouse event to Get Position of Mouse while Mouse Down
 		if(Input.GetMouseButtonUp(0)){
-			MovementControl2(Input.mousePosition);
+			ButtonEventUp(Input.mousePosition);
 		}
 	
 	
@@ -55,7 +55,7 @@ public GUITexture Sound_Btn;
 	}
 	
 #region ButtonEvents
-	private void MovementControl(Vector2 position){
+	private void ButtonEventDown(Vector2 position){
 		
 		//Get Position of mouse and check Sound_Button
 		if(Sound_Btn.GetScreenRect().Contains(position)){
@@ -68,7 +68,7 @@ public GUITexture Sound_Btn;
 	}
 	
 	
-	private void MovementControl2(Vector2 position){
+	private void ButtonEventUp(Vector2 position){
 		
 		if (Sound_Btn.GetScreenRect().Contains(position) && Is_SoundBtn){
 			
