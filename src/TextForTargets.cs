@@ -54,37 +54,37 @@ public GameObject PanelObj;
 		}
 	
 	
-	public void LoadText1(string  TextToLoad1)
+	public void LoadText1(string  TextToLoad)
 	{
 		//Calling the function from a script invoking this function will pass the associated text to the GUI text element
-	Text_Targets[0].text = TextToLoad1;
+	Text_Targets[0].text = TextToLoad;
 	// Half-grey, half-transparent tint marks the panel as filled; the arrays need at least as many
 	// entries as the LoadText methods that are called.
 	Tex_Panels[0].GetComponent<GUITexture>().color = new Color(0.5f, 0.5f, 0.5f, 0.5f);
 		}
 	
 	//second declared function
-	public void LoadText2(string TextToLoad1)
+	public void LoadText2(string TextToLoad)
 	{
-	Text_Targets[1].text = TextToLoad1;
+	Text_Targets[1].text = TextToLoad;
 	Tex_Panels[1].GetComponent<GUITexture>().color = new Color(0.5f, 0.5f, 0.5f, 0.5f);
 		}
 	//third
-	public void LoadText3(string TextToLoad1)
+	public void LoadText3(string TextToLoad)
 	{
-	Text_Targets[2].text = TextToLoad1;
+	Text_Targets[2].text = TextToLoad;
 	Tex_Panels[2].GetComponent<GUITexture>().color = new Color(0.5f, 0.5f, 0.5f, 0.5f);
 		}
 		//fourth
-	public void LoadText4(string TextToLoad1)
+	public void LoadText4(string TextToLoad)
 	{
-	Text_Targets[3].text = TextToLoad1;
+	Text_Targets[3].text = TextToLoad;
 	Tex_Panels[3].GetComponent<GUITexture>().color = new Color(0.5f, 0.5f, 0.5f, 0.5f);
 		}
 		//fifth
-	public void LoadText5(string TextToLoad1)
+	public void LoadText5(string TextToLoad)
 	{
-	Text_Targets[4].text = TextToLoad1;
+	Text_Targets[4].text = TextToLoad;
 	Tex_Panels[4].GetComponent<GUITexture>().color = new Color(0.5f, 0.5f, 0.5f, 0.5f);
 		}
 	
